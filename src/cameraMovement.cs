@@ -7,9 +7,7 @@ public class cameraMovement : MonoBehaviour
     
     void Start()
     {
-        // The camera's starting position becomes the fixed offset, so it assumes Furry starts at
-        // the origin.
-        offset = transform.position;
+        offset = transform.position - Furry.transform.position;
         
     }
 

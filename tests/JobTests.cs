@@ -45,4 +45,11 @@ public class JobTests
         Assert.Contains("bullet", Program.Frame(""));
         Assert.DoesNotContain("bullet", Program.Frame("") + Program.Frame(""));
     }
+
+    [Fact]
+    public void CameraFollows()
+    {
+        Assert.Contains("camera (0.00, 5.00, -10.00)", Program.Frame(""));
+        Assert.Contains("camera (0.00, 5.00, -9.88)", Program.Frame("Vertical=1"));
+    }
 }
