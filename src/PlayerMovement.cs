@@ -76,6 +76,10 @@ public class PlayerMovement : MonoBehaviour
         {
             animator.SetBool("isFalling", false);
             Grounded = true;
+            if (moveDirection.y < 0)
+            {
+                moveDirection.y = 0;
+            }
             animator.SetBool("isJumping", false);
         }
         else
@@ -84,8 +88,6 @@ public class PlayerMovement : MonoBehaviour
             Grounded = false;
 
         }
-        // Vertical velocity keeps growing downward even on the ground; a jump simply overwrites
-        // it.
         moveDirection.y -= gravity * Time.deltaTime;
         controller.Move(moveDirection * Time.deltaTime);
 

@@ -28,6 +28,9 @@ public class JobTests
         }
         Assert.Contains("Furry (0.00, 1.00, 0.00)", Program.Frame(""));
         Assert.Equal(false, Program.animator.parameters["isFalling"]);
+        // Off a ledge after standing: a normal fall.
+        Program.furry.transform.position.y = 3;
+        Assert.Contains("Furry (0.00, 2.99, 0.00)", Program.Frame(""));
     }
 
     [Fact]
