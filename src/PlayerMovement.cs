@@ -102,8 +102,7 @@ public class PlayerMovement : MonoBehaviour
             controller.Move(speed * Time.deltaTime * move);
 
         // Vertical speed is dropped so falling does not count toward the Speed parameter.
-        Vector3 velocity = controller.velocity;
-        velocity = new Vector3(controller.velocity.x, 0, controller.velocity.z);
+        Vector3 velocity = new Vector3(controller.velocity.x, 0, controller.velocity.z);
         curSpeed = velocity.magnitude;
         animator.SetFloat("Speed", curSpeed);
 
